@@ -63,7 +63,7 @@ namespace ProcessCleaner2
             new SearchDataModel(Resources.EXE_VALDERIA_EVP_Guidance,Resources.DESC_VALDERIA_EVP_Guidance,Resources.DEST_VALDERIA_EVP_Guidance,true),
             new SearchDataModel(Resources.EXE_EVPCalWiz,Resources.DESC_EVPCalWiz,Resources.DEST_EVPCalWiz,true),
             new SearchDataModel(Resources.EXE_HandEyeCalWiz,Resources.DESC_HandEyeCalWiz,Resources.DEST_HandEyeCalWiz,true),
-            new SearchDataModel(Resources.EXE_VALDERIA_EVP2_Guidance,Resources.DEST_VALDERIA_EVP2_Guidance,Resources.DEST_VALDERIA_EVP2_Guidance,true),
+            new SearchDataModel(Resources.EXE_VALDERIA_EVP2_Guidance,Resources.DESC_VALDERIA_EVP2_Guidance,Resources.DEST_VALDERIA_EVP2_Guidance,true),
             new SearchDataModel(Resources.EXE_VALDERIA_PA_Guidance,Resources.DESC_VALDERIA_PA_Guidance,Resources.DEST_VALDERIA_PA_Guidance,true),
             new SearchDataModel(Resources.EXE_IoTDataShare,Resources.DESC_IoTDataShare,Resources.DEST_IoTDataShare,true),
             new SearchDataModel(Resources.EXE_IoTDSManagerCom,Resources.DESC_IoTDSManagerCom,Resources.DEST_IoTDSManagerCom,true),

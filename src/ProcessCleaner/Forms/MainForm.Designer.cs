@@ -364,6 +364,7 @@ namespace ProcessCleaner2.Forms
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
       this.Load += new System.EventHandler(this.MainForm_Load);
       this.ClientSizeChanged += new System.EventHandler(this.MainForm_ClientSizeChanged);
+      this.Deactivate += new System.EventHandler(this.MainForm_ClientSizeChanged);
       this.menuStripProcess.ResumeLayout(false);
       this.menuStripProcess.PerformLayout();
       this.tabORiN.ResumeLayout(false);

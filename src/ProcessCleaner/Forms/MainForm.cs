@@ -133,18 +133,7 @@ namespace ProcessCleaner2.Forms
         return;
 
       foreach (string processName in cklbRunningProcess.CheckedItems)
-        foreach (var process in GetProcessByExeName(processName))
-          using (process)
-          {
-            try
-            {
-              process.Kill();
-            }
-            catch (Exception)
-            {
-              process.Close();
-            }
-          }
+        ProcessUtil.KillTargetProcess(processName);
 
       for (int count = cklbRunningProcess.CheckedItems.Count, index = 0; index < count; ++index)
         cklbRunningProcess.Items.RemoveAt(cklbRunningProcess.CheckedIndices[0]);
@@ -247,7 +236,7 @@ namespace ProcessCleaner2.Forms
         try
         {
           var tempProcessName = row.Cells[0].Value.ToString();
-          var processes = GetProcessByExeName(tempProcessName);
+          var processes = ProcessUtil.GetProcessByExeName(tempProcessName);
           var index = cklbRunningProcess.FindString(tempProcessName);
 
           if (processes == null || processes.Length <= 0)
@@ -281,7 +270,7 @@ namespace ProcessCleaner2.Forms
         catch (Exception) { /*ignore*/ }
 
       if (dgvMonitoringService.SelectedRows.Count > 0)
-        changeServiceBtnEnable(dgvMonitoringService.SelectedRows[0].Cells[(int)ColIndex.Status].Value.ToString());
+        changeServiceBtnEnable(Convert.ToString(dgvMonitoringService.SelectedRows[0].Cells[(int)ColIndex.Status].Value));
     }
 
 

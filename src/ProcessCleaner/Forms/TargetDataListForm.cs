@@ -1,0 +1,50 @@
+using ProcessCleaner2.Properties;
+using ProcessCleaner2.Utils;
+using System;
+using System.ServiceProcess;
+using System.Windows.Forms;
+
+namespace ProcessCleaner2.Forms
+{
+  public partial class TargetDataListForm : Form
+  {
+    public string TargetName { get; private set; }
+
+    public string Status { get; private set; }
+
+    private readonly string beforeTargetName;
+
+    public TargetDataListForm()
+    {
+      InitializeComponent();
+    }
+
+    public TargetDataListForm(string targetName, bool isProcess) : this()
+    {
+      beforeTargetName = targetName;
+    }
+
+    private void TargetDataListForm_Load(object sender, EventArgs e)
+    {
+      foreach (var service in ServiceController.GetServices())
+      {
+        var index = dgvTargetData.Rows.Add(service.ServiceName, service.Status.ToString());
+        if (service.ServiceName == beforeTargetName)
+          dgvTargetData.CurrentCell = dgvTargetData.Rows[index].Cells[0];
+      }
+    }
+
+    private void btnOK_Click(object sender, EventArgs e)
+    {
+      if (dgvTargetData.SelectedRows.Count <= 0)
+      {
+        MessageUtil.ShowErrorDialog(string.Format(Resources.MSG_FORMAT_NOT_SELECTED, dgvTargetData.Columns[0].HeaderText));
+        return;
+      }
+      var row = dgvTargetData.SelectedRows[0];
+      TargetName = row.Cells[0].Value.ToString();
+      Status = row.Cells[1].Value.ToString();
+      DialogResult = DialogResult.OK;
+    }
+  }
+}
