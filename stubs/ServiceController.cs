@@ -34,17 +34,17 @@ namespace System.ServiceProcess
 
     public void Start()
     {
-      File.WriteAllText(installedPath(), ServiceControllerStatus.Running.ToString());
+      setStatus(ServiceControllerStatus.Running);
     }
 
     public void Stop()
     {
-      File.WriteAllText(installedPath(), ServiceControllerStatus.Stopped.ToString());
+      setStatus(ServiceControllerStatus.Stopped);
     }
 
     public void Pause()
     {
-      File.WriteAllText(installedPath(), ServiceControllerStatus.Paused.ToString());
+      setStatus(ServiceControllerStatus.Paused);
     }
 
     public static ServiceController[] GetServices()
@@ -53,6 +53,11 @@ namespace System.ServiceProcess
         return new ServiceController[0];
       return Directory.GetFiles(servicesFolder()).OrderBy(path => path)
         .Select(path => new ServiceController(Path.GetFileName(path))).ToArray();
+    }
+
+    private void setStatus(ServiceControllerStatus status)
+    {
+      File.WriteAllText(installedPath(), status.ToString());
     }
 
     private string installedPath()
