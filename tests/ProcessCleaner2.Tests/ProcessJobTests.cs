@@ -1,6 +1,7 @@
 using NUnit.Framework;
 using ProcessCleaner2.Forms;
 using ProcessCleaner2.Properties;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -49,11 +50,11 @@ namespace ProcessCleaner2.Tests
     public void WatchListsARunningProcessAndDropsItWhenItEnds()
     {
       var name = OwnProcessName("pcw");
-      WriteSettings("<processList><process><name>" + name + ".exe</name></process></processList>");
+      WriteSettings("<processList><process><name>" + name + ".exe</name></process><process><name>pcw</name></process></processList>");
       ShowForm();
       var process = StartOwnProcess(name);
 
-      Assert.IsTrue(WaitFor(() => Running.Items.Contains(name + ".exe")));
+      Assert.IsTrue(WaitFor(() => Running.Items.Contains(name + ".exe")), "a listed name that starts the same and doesn't run leaves it listed");
       process.Kill();
       Assert.IsTrue(WaitFor(() => Running.Items.Count == 0));
     }
@@ -185,19 +186,39 @@ namespace ProcessCleaner2.Tests
     [Test]
     public void ClosingSavesTheUsersEntriesAndTheNextStartLoadsThem()
     {
+      WriteSettings("<processList><process><name>kept.exe</name><destinationLocation>C:\\Kept</destinationLocation></process></processList>"
+        + "<serviceList><service><name>KeptService</name><destinationLocation>C:\\Service</destinationLocation></service></serviceList>");
       ShowForm();
       AddProcess("mine.exe", "my tool");
       Form.Close();
 
       var saved = XDocument.Load(Path.Combine(WorkFolder, "ProcessCleaner2.xml"));
-      var process = saved.Root.Element("processList").Elements("process").Single();
-      Assert.AreEqual("mine.exe", (string)process.Element("name"));
-      Assert.AreEqual("my tool", (string)process.Element("description"));
-      Assert.IsEmpty(saved.Root.Element("serviceList").Elements().ToList());
+      var processes = saved.Root.Element("processList").Elements("process").ToList();
+      Assert.AreEqual(@"C:\Kept", (string)processes[0].Element("destinationLocation"));
+      Assert.AreEqual("mine.exe", (string)processes[1].Element("name"));
+      Assert.AreEqual("my tool", (string)processes[1].Element("description"));
+      Assert.AreEqual(@"C:\Service", (string)saved.Root.Element("serviceList").Elements("service").Single().Element("destinationLocation"));
 
       ShowForm();
       Assert.AreEqual("my tool", Row(Processes, "mine.exe").Cells[1].Value);
-      Assert.AreEqual(Reserved + 1, Processes.Rows.Count);
+      Assert.AreEqual(@"C:\Kept", Row(Processes, "kept.exe").Cells[2].Value);
+      Assert.AreEqual(Reserved + 2, Processes.Rows.Count);
+    }
+
+    [Test]
+    public void TheTargetListWithTheProcessFlagListsTheRunningProcesses()
+    {
+      var name = OwnProcessName("pcl");
+      StartOwnProcess(name);
+      Assert.IsTrue(WaitFor(() => Process.GetProcessesByName(name).Length > 0));
+
+      using (var dialog = new TargetDataListForm(name, true))
+      {
+        Answer<TargetDataListForm>(shown => Click(shown, "btnOK"));
+        Assert.AreEqual(DialogResult.OK, dialog.ShowDialog());
+        Assert.AreEqual(name, dialog.TargetName);
+        Assert.AreEqual(Resources.PROCESS_LIST_TITLE, dialog.Text);
+      }
     }
 
     [Test]

@@ -237,7 +237,7 @@ namespace ProcessCleaner2.Forms
         {
           var tempProcessName = row.Cells[0].Value.ToString();
           var processes = ProcessUtil.GetProcessByExeName(tempProcessName);
-          var index = cklbRunningProcess.FindString(tempProcessName);
+          var index = cklbRunningProcess.FindStringExact(tempProcessName);
 
           if (processes == null || processes.Length <= 0)
           {
@@ -296,7 +296,8 @@ namespace ProcessCleaner2.Forms
           continue;
         var xElement = new XElement(Constans.XMLConst.CHILD_PROCESS,
           new XElement(Constans.XMLConst.KEY_NAME, row.Cells[(int)ColIndex.Name].Value.ToString()),
-          new XElement(Constans.XMLConst.KEY_DESC, row.Cells[(int)ColIndex.Description].Value.ToString()));
+          new XElement(Constans.XMLConst.KEY_DESC, row.Cells[(int)ColIndex.Description].Value.ToString()),
+          new XElement(Constans.XMLConst.KEY_DEST_LOCATION, row.Cells[(int)ColIndex.DestLocation].Value));
         processDoc.Add(xElement);
       }
 
@@ -307,7 +308,8 @@ namespace ProcessCleaner2.Forms
         if (model.IsReserved)
           continue;
         var xElement = new XElement(Constans.XMLConst.CHILD_SERVICE,
-          new XElement(Constans.XMLConst.KEY_NAME, row.Cells[(int)ColIndex.Name].Value.ToString()));
+          new XElement(Constans.XMLConst.KEY_NAME, row.Cells[(int)ColIndex.Name].Value.ToString()),
+          new XElement(Constans.XMLConst.KEY_DEST_LOCATION, row.Cells[(int)ColIndex.DestLocation].Value));
         serviceDoc.Add(xElement);
       }
 
@@ -362,7 +364,7 @@ namespace ProcessCleaner2.Forms
 
     private void removeRunningProcessList(string processName)
     {
-      var index = cklbRunningProcess.FindString(processName);
+      var index = cklbRunningProcess.FindStringExact(processName);
       if (index >= 0)
         cklbRunningProcess.Items.RemoveAt(index);
     }

@@ -1,6 +1,7 @@
 using ProcessCleaner2.Properties;
 using ProcessCleaner2.Utils;
 using System;
+using System.Diagnostics;
 using System.ServiceProcess;
 using System.Windows.Forms;
 
@@ -14,6 +15,8 @@ namespace ProcessCleaner2.Forms
 
     private readonly string beforeTargetName;
 
+    private readonly bool isProcess;
+
     public TargetDataListForm()
     {
       InitializeComponent();
@@ -22,10 +25,30 @@ namespace ProcessCleaner2.Forms
     public TargetDataListForm(string targetName, bool isProcess) : this()
     {
       beforeTargetName = targetName;
+      this.isProcess = isProcess;
     }
 
     private void TargetDataListForm_Load(object sender, EventArgs e)
     {
+      if (isProcess)
+      {
+        Text = Resources.PROCESS_LIST_TITLE;
+        TargetNameColumn.HeaderText = Resources.PROCESS_LIST_HEADER_1_TITLE;
+        StatusColumn.HeaderText = Resources.PROCESS_LIST_HEADER_2_TITLE;
+        foreach (var process in Process.GetProcesses())
+        {
+          var description = string.Empty;
+          try
+          {
+            description = process.MainModule.FileVersionInfo.FileDescription ?? string.Empty;
+          }
+          catch (Exception) { /*ignore*/ }
+          var index = dgvTargetData.Rows.Add(process.ProcessName, description);
+          if (process.ProcessName == beforeTargetName)
+            dgvTargetData.CurrentCell = dgvTargetData.Rows[index].Cells[0];
+        }
+        return;
+      }
       foreach (var service in ServiceController.GetServices())
       {
         var index = dgvTargetData.Rows.Add(service.ServiceName, service.Status.ToString());
