@@ -112,7 +112,7 @@ namespace ProcessCleaner2.Forms
     {
       if (dgvSearchProcess.SelectedRows.Count <= 0)
         return;
-      removeBothProcessList(dgvSearchProcess.SelectedRows[0].Cells[0].Value.ToString());
+      removeBothProcessList(dgvSearchProcess.SelectedRows[0].Cells[(int)ColIndex.Name].Value.ToString());
     }
 
     private void btnCheckAll_Click(object sender, EventArgs e)
@@ -182,14 +182,14 @@ namespace ProcessCleaner2.Forms
     private void btnStart_Click(object sender, EventArgs e)
     {
       if (dgvMonitoringService.SelectedRows.Count <= 0) return;
-      var serviceName = dgvMonitoringService.SelectedRows[0].Cells[0].Value.ToString();
+      var serviceName = dgvMonitoringService.SelectedRows[0].Cells[(int)ColIndex.Name].Value.ToString();
       ServiceUtil.SwitchServiceStatus(serviceName, ServiceControllerStatus.Running);
     }
 
     private void btnStop_Click(object sender, EventArgs e)
     {
       if (dgvMonitoringService.SelectedRows.Count <= 0) return;
-      var serviceName = dgvMonitoringService.SelectedRows[0].Cells[0].Value.ToString();
+      var serviceName = dgvMonitoringService.SelectedRows[0].Cells[(int)ColIndex.Name].Value.ToString();
       ServiceUtil.SwitchServiceStatus(serviceName, ServiceControllerStatus.Stopped);
     }
 
@@ -235,7 +235,7 @@ namespace ProcessCleaner2.Forms
       {
         try
         {
-          var tempProcessName = row.Cells[0].Value.ToString();
+          var tempProcessName = row.Cells[(int)ColIndex.Name].Value.ToString();
           var processes = ProcessUtil.GetProcessByExeName(tempProcessName);
           var index = cklbRunningProcess.FindStringExact(tempProcessName);
 
@@ -260,7 +260,7 @@ namespace ProcessCleaner2.Forms
     private void watchServicesStatus()
     {
       var tempServiceNameList = dgvMonitoringService.Rows.Cast<DataGridViewRow>()
-        .Select((row, index) => new { Name = row.Cells[0].Value.ToString(), Index = index }).ToList();
+        .Select((row, index) => new { Name = row.Cells[(int)ColIndex.Name].Value.ToString(), Index = index }).ToList();
       foreach (var kv in tempServiceNameList)
         try
         {
@@ -349,7 +349,7 @@ namespace ProcessCleaner2.Forms
 
     private void removeDataGridViewRow(DataGridView dgv, string name)
     {
-      var row = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(tempRow => name.Equals(tempRow.Cells[0].Value.ToString(), StringComparison.OrdinalIgnoreCase));
+      var row = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(tempRow => name.Equals(tempRow.Cells[(int)ColIndex.Name].Value.ToString(), StringComparison.OrdinalIgnoreCase));
 
       if (row != null)
         dgv.Rows.Remove(row);
@@ -379,13 +379,10 @@ namespace ProcessCleaner2.Forms
     {
       if (string.IsNullOrEmpty(name)) return false;
       bool isDuplicated = dgv.Rows.Cast<DataGridViewRow>().AsParallel().Any(row =>
-      {
-        var tempName = row.Cells[0].Value.ToString();
-        return name.Equals(tempName, StringComparison.OrdinalIgnoreCase);
-      });
+        name.Equals(row.Cells[(int)ColIndex.Name].Value.ToString(), StringComparison.OrdinalIgnoreCase));
 
       if (isDuplicated)
-        MessageUtil.ShowInfoDialog(string.Format(Resources.MSG_FORMAT_DUPLICATE, dgv.Columns[0].HeaderText));
+        MessageUtil.ShowInfoDialog(string.Format(Resources.MSG_FORMAT_DUPLICATE, dgv.Columns[(int)ColIndex.Name].HeaderText));
 
       return isDuplicated;
     }
@@ -409,8 +406,8 @@ namespace ProcessCleaner2.Forms
       if (dgvSearchProcess.SelectedRows.Count <= 0)
         return;
       var row = dgvSearchProcess.SelectedRows[0];
-      var beforeTargetName = row.Cells[0].Value.ToString();
-      using (var form = new AddProcessForm(row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString()))
+      var beforeTargetName = row.Cells[(int)ColIndex.Name].Value.ToString();
+      using (var form = new AddProcessForm(row.Cells[(int)ColIndex.Name].Value.ToString(), row.Cells[(int)ColIndex.Description].Value.ToString()))
       {
         if (form.ShowDialog() != DialogResult.OK) return;
         if (!beforeTargetName.Equals(form.ProcessName) && isDuplicatedName(dgvSearchProcess, form.ProcessName)) return;
@@ -426,7 +423,7 @@ namespace ProcessCleaner2.Forms
       if (dgvMonitoringService.SelectedRows.Count <= 0)
         return;
       var row = dgvMonitoringService.SelectedRows[0];
-      var beforeTargetName = row.Cells[0].Value.ToString();
+      var beforeTargetName = row.Cells[(int)ColIndex.Name].Value.ToString();
       using (var form = new TargetDataListForm(beforeTargetName, false))
       {
         if (form.ShowDialog() != DialogResult.OK) return;
