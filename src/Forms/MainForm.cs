@@ -19,10 +19,10 @@ namespace ProcessCleaner2.Forms
   {
     private enum ColIndex
     {
-      Name = 0x0,
-      Description = 0x1,
-      Status = 0x1,
-      DestLocation = 0x2
+      Name = 0,
+      Description = 1,
+      Status = 1,
+      DestLocation = 2
     }
 
     public MainForm(bool isShowInTasTray = false)
