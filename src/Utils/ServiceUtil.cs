@@ -9,18 +9,18 @@ namespace ProcessCleaner2.Utils
 		{
 			try
 			{
-				ServiceController work =new ServiceController( serviceName );
+				ServiceController serviceController =new ServiceController( serviceName );
 		
 				switch(hopeStatus)
 				{
 				case  ServiceControllerStatus.Running:
-					work.Start();
+					serviceController.Start();
 					break;
 				case ServiceControllerStatus.Stopped:
-					work.Stop();
+					serviceController.Stop();
 					break;
 				case ServiceControllerStatus.Paused:
-					work.Pause();
+					serviceController.Pause();
 					break;
 					
 				}
