@@ -43,18 +43,19 @@ namespace ProcessCleaner2.Forms
             description = process.MainModule.FileVersionInfo.FileDescription ?? string.Empty;
           }
           catch (Exception) { /*ignore*/ }
-          var index = dgvTargetData.Rows.Add(process.ProcessName, description);
-          if (process.ProcessName == beforeTargetName)
-            dgvTargetData.CurrentCell = dgvTargetData.Rows[index].Cells[0];
+          addTargetRow(process.ProcessName, description);
         }
         return;
       }
       foreach (var service in ServiceController.GetServices())
-      {
-        var index = dgvTargetData.Rows.Add(service.ServiceName, service.Status.ToString());
-        if (service.ServiceName == beforeTargetName)
-          dgvTargetData.CurrentCell = dgvTargetData.Rows[index].Cells[0];
-      }
+        addTargetRow(service.ServiceName, service.Status.ToString());
+    }
+
+    private void addTargetRow(string targetName, string detail)
+    {
+      var index = dgvTargetData.Rows.Add(targetName, detail);
+      if (targetName == beforeTargetName)
+        dgvTargetData.CurrentCell = dgvTargetData.Rows[index].Cells[0];
     }
 
     private void btnOK_Click(object sender, EventArgs e)
