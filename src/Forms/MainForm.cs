@@ -407,7 +407,7 @@ namespace ProcessCleaner2.Forms
         return;
       var row = dgvSearchProcess.SelectedRows[0];
       var beforeTargetName = row.Cells[(int)ColIndex.Name].Value.ToString();
-      using (var form = new AddProcessForm(row.Cells[(int)ColIndex.Name].Value.ToString(), row.Cells[(int)ColIndex.Description].Value.ToString()))
+      using (var form = new AddProcessForm(beforeTargetName, row.Cells[(int)ColIndex.Description].Value.ToString()))
       {
         if (form.ShowDialog() != DialogResult.OK) return;
         if (!beforeTargetName.Equals(form.ProcessName) && isDuplicatedName(dgvSearchProcess, form.ProcessName)) return;
